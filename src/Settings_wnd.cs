@@ -434,7 +434,7 @@ namespace LanveRia
 							if (dir.Exists) {
 								pfad = true;
 								meldung = meldung + "wurde ";
-								cPath = cPath.TrimEnd(new char[] {Path.DirectorySeparatorChar}) + Convert.ToString('\\');
+								cPath = cPath.TrimEnd(new char[] {Path.DirectorySeparatorChar, '\\'}) + Convert.ToString('\\');
 								Sle9.Text = cPath;
 								Write_Registry("DL_Path",cPath);
 							} else {
