@@ -20,8 +20,15 @@ Xvfb "$display" -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 & xvfb=$!
 trap 'kill $xvfb 2>/dev/null; rm -rf "$work"' EXIT
 sleep 1
 
-mkdir -p "$work/home"
-HOME="$work/home" DISPLAY="$display" LANG=de_DE.UTF-8 MONO_IOMAP=all PATH="$PWD/stubs:$PATH" \
+# The service stand-in works on a copy of its data, so that tests may change records.
+port=$((20000 + RANDOM % 20000))
+mkdir -p "$work/home" "$work/data"
+cp -r stubs/velvevia_data.json stubs/_kfeviewer "$work/data/"
+python3 stubs/velvevia_service.py "$port" "$work/data" & stub=$!
+trap 'kill $xvfb $stub 2>/dev/null; rm -rf "$work"' EXIT
+sleep 1
+
+LANVERIA_PORT=$port LANVERIA_DATA="$work/data" HOME="$work/home" DISPLAY="$display" LANG=de_DE.UTF-8 MONO_IOMAP=all PATH="$PWD/stubs:$PATH" \
   mono "$runner" tests/bin/LanveRia.Tests.dll -noshadow -parallel none -xml "$work/result.xml" | tail -n 40
 python3 - "$work/result.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET

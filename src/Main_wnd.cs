@@ -1255,7 +1255,7 @@ namespace LanveRia
 
             if (n == -1)
             {
-                foreach (ListViewItem item in my_listView.Items)
+                foreach (ListViewItem item in my_listView.Items.Cast<ListViewItem>().ToArray())
                 {
                     item.Remove();
                 }
@@ -1461,6 +1461,7 @@ namespace LanveRia
                         "Laden Sie die Datei später ggf. manuell herunter oder erhöhen Sie den TimeOut-Wert in den Einstellungen.", "MakeWebRequest");
                         return "keine Antwort";
                     }
+                    throw;
                 }
                         try
                         {

@@ -54,7 +54,7 @@ namespace LanveRia.Tests
                 try { body(); }
                 catch (Exception ex) { error = error ?? (ex is TargetInvocationException ? ex.InnerException : ex); }
                 timer.Stop();
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                foreach (Form f in handled.Concat(Application.OpenForms.Cast<Form>().ToArray()))
                     f.Dispose();
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -90,8 +90,8 @@ namespace LanveRia.Tests
 
         /// <summary>Raises a control's event (OnLeave, OnClick, …) the way Windows Forms does, so
         /// the handler that the designer joined to it runs.</summary>
-        public static void Raise(Control c, string onEvent) =>
-            typeof(Control).GetMethod(onEvent, All).Invoke(c, new object[] { EventArgs.Empty });
+        public static void Raise(Control c, string onEvent, EventArgs e = null) =>
+            c.GetType().GetMethod(onEvent, All).Invoke(c, new object[] { e ?? EventArgs.Empty });
 
         public static void Pump(int ms)
         {
@@ -119,6 +119,34 @@ namespace LanveRia.Tests
         public static string Complete(params string[] more) => Fresh(new[] {
             "URL_VELVEVIA", Url, "URL_APP", Url + "/_kfeviewer", "Lizenz", "ABCDEFGHIJ0123456789",
             "Software", "ABCDEFGH-1234", "DL_Path", "{dir}\\", "ChkUpdate", "FALSE", "ChkBackup", "FALSE" }.Concat(more).ToArray());
+
+        public static readonly string Data = Environment.GetEnvironmentVariable("LANVERIA_DATA");
+
+        /// <summary>The main window with complete settings, shown, its start timer stopped.</summary>
+        public static Main_wnd Open()
+        {
+            var w = new Main_wnd();
+            w.Show();
+            Get<System.Windows.Forms.Timer>(w, "timer").Stop();
+            return w;
+        }
+
+        /// <summary>Gives the main window the test's own granted rights text and fills the lists
+        /// from it, as PshRechte_Click does after a granted answer.</summary>
+        public static void Grant(Main_wnd w, string expired, params string[] suppliers)
+        {
+            string n = Environment.NewLine;
+            Func<string[], string> list = a => string.Join("," + n, a.Select(x => "    \"" + x + "\"")) + n;
+            string[] methods = { "constant", "communication", "date", "supplier", "supplier_shortcut",
+                "supplier_construction_time", "article", "article_group", "manufacturer", "version" };
+            string rights = "{" + n + "  \"status\": true," + n + "  \"date_expired\": \"" + expired + "\"," + n
+                + "  \"methods\": [" + n + list(methods) + "  ]," + n
+                + "  \"supplier\": [" + n + list(suppliers.Length > 0 ? suppliers : new[] { "GHNORD", "GHSUED" }) + "  ]" + n + "}";
+            Get<TextBox>(w, "_Textbox").Text = rights;
+            Call(w, "Fill_Cmb1_Methode", rights);
+            if ((bool)Call(w, "CheckLicenceTimeOut"))
+                Call(w, "Fill_Cmb2_GH", rights);
+        }
 
         public static string Read(string name) => (string)Registry.GetValue(@"HKEY_CURRENT_USER\" + Key, name, null);
     }
