@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LanveRia.Tests
+{
+    // Job 11 of JOBS.md: the program update from the app-update folder of the stand-in.
+    public class AppUpdateTests
+    {
+        [Fact]
+        public void ManualUpdate_DownloadsAndStartsSetup_ClosesWithoutQuestion()
+        {
+            string dir = Ui.Complete();
+            bool closed = false;
+            var seen = Ui.Run(() =>
+            {
+                using (var w = Ui.Open())
+                {
+                    Ui.Get<Button>(w, "PshConfig").PerformClick();
+                    closed = w.IsDisposed || !w.Visible;
+                }
+            }, (f, t) =>
+            {
+                if (f is Settings_wnd s)
+                    Ui.Get<Button>(s, "AppUpdate").PerformClick();
+                else
+                    f.DialogResult = DialogResult.Yes;
+            });
+            Assert.StartsWith("APP-Update-Anfrage: *** Programm-Update ***", seen[1]);
+            Assert.Contains("neue Programmversion 2026-11-30", seen[1]);
+            Assert.DoesNotContain(seen, t => t.Contains("Anwendung beenden"));
+            Assert.True(closed);
+            Assert.True(File.Exists(dir + "/setuplanveria.exe"));
+            Assert.NotNull(Ui.Read("LastAPPUpdate"));
+            for (int i = 0; i < 100 && !File.Exists(dir + "/setuplanveria.log"); i++)
+                Thread.Sleep(100);
+            Assert.Contains("setuplanveria.exe gestartet", File.ReadAllText(dir + "/setuplanveria.log"));
+        }
+
+        [Fact]
+        public void StartCheck_WithinDays_AsksNothing_VersionFileWithoutSection_IsNamed()
+        {
+            string dir = Ui.Complete("ChkUpdate", "TRUE", "Days", "3", "LastAPPUpdate", DateTime.Now.AddDays(-1).ToString());
+            string served = Path.Combine(Ui.Data, "_kfeviewer", "versionlanveria.txt");
+            string version = File.ReadAllText(served);
+            try
+            {
+                var seen = Ui.Run(() =>
+                {
+                    using (var w = new Main_wnd())
+                    {
+                        w.Show();
+                        Ui.Pump(2500);
+                        Assert.Equal("Die eingetragenen Lizenzdaten sind fehlerhaft!", Ui.Get<TextBox>(w, "TxtInfo").Text);
+                        Assert.False(File.Exists(dir + "/versionlanveria.txt"));
+
+                        File.WriteAllText(served, "SETUP=2026-11-30\n");
+                        Assert.False((bool)Ui.Call(w, "AppUpdate", false));
+                    }
+                }, Ui.Yes);
+                Assert.Equal("APP-Update: Die Versions-Datei >versionlanveria.txt< auf dem Server " + Ui.Url
+                    + "/_kfeviewer/ konnte nicht gelesen werden ! Abbruch.SETUP=2026-11-30\n", seen.Single());
+            }
+            finally
+            {
+                File.WriteAllText(served, version);
+            }
+        }
+    }
+}
