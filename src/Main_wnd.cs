@@ -1686,12 +1686,10 @@ namespace LanveRia
                                 {
                                     l_JsnUpdate = true;
                                     l_JsnChange = true;
-                                    DTP1.Text = cUpdateModi.Substring(5);
+                                    DTP1.Text = cUpdateModi.Substring(5, 10);
                                 }
                                 else
                                 {
-                                    l_JsnUpdate = false;
-                                    l_JsnChange = false;
                                     DTP1.Text = null;
                                 }
                                 PshAuto.PerformClick();

@@ -18,14 +18,14 @@ namespace LanveRia
             InitializeComponent();
             Txt1.Text = cResult;
             // "TFTFF" matches the buttons checked in the designer, RB1 and RB5. This must be set
-            // before DTP1.Text below, because that fires DTP1_ValueChanged, which edits this
+            // before DTP1.Value below, because that fires DTP1_ValueChanged, which edits this
             // string.
             cUpdateParameter = "TFTFF" + System.DateTime.Today.ToString();
-            // MaxDate is set first so a date later than today is rejected when the text is
+            // MaxDate is set first so a date later than today is rejected when the date is
             // assigned.
             DTP1.MaxDate = System.DateTime.Today;
             // Txt1 must already hold cResult, because LastDownload parses its lines.
-            DTP1.Text = LastDownload();
+            DTP1.Value = DateTime.Parse(LastDownload());
         }
 
 

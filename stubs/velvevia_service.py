@@ -57,6 +57,8 @@ class Handler(BaseHTTPRequestHandler):
             with open(path, "rb") as f:
                 return self.send(200, f.read(), "application/octet-stream")
         if name == "communication":
+            if not body:
+                return self.send_json({"header": header(query, 0)})
             with open(os.path.join(DATA, "communication.txt"), "a", encoding="utf-8") as f:
                 f.write(json.dumps(query, ensure_ascii=False) + "\n")
             return self.send_json({"header": header(query, 1)})
@@ -78,7 +80,8 @@ class Handler(BaseHTTPRequestHandler):
                 return self.send(404, "Großhändler unbekannt")
             records = records[query["supplier"]]
         if "date" in query:
-            records = [r for r in records if newest([r], STAMPS + PRICE_STAMPS)[:10] >= query["date"]]
+            # "yyyy-MM-dd" or "yyyy-MM-dd HH:mm:ss": the stamps compare as text.
+            records = [r for r in records if newest([r], STAMPS + PRICE_STAMPS) >= query["date"]]
         offset = int(query.get("offset", 0))
         limit = int(query["limit"]) if "limit" in query else None
         page = records[offset:] if limit is None else records[offset:offset + limit]
