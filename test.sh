@@ -15,9 +15,12 @@ dotnet build tests/LanveRia.Tests.csproj -nologo -v q >/tmp/lanveria_build.log 2
 runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 
 work=$(mktemp -d)
-display=":$((90 + RANDOM % 400))"
+n=90
+while [ -e "/tmp/.X$n-lock" ]; do n=$((n + 1)); done
+display=":$n"
+stub=""
 Xvfb "$display" -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 & xvfb=$!
-trap 'kill $xvfb 2>/dev/null; rm -rf "$work"' EXIT
+trap 'kill $xvfb $stub 2>/dev/null; rm -rf "$work"' EXIT
 sleep 1
 
 # The service stand-in works on a copy of its data, so that tests may change records.
@@ -25,8 +28,10 @@ port=$((20000 + RANDOM % 20000))
 mkdir -p "$work/home" "$work/data"
 cp -r stubs/velvevia_data.json stubs/_kfeviewer "$work/data/"
 python3 stubs/velvevia_service.py "$port" "$work/data" & stub=$!
-trap 'kill $xvfb $stub 2>/dev/null; rm -rf "$work"' EXIT
-sleep 1
+for i in $(seq 50); do
+  python3 -c "import socket; socket.create_connection(('127.0.0.1', $port))" 2>/dev/null && break
+  sleep 0.1
+done
 
 LANVERIA_PORT=$port LANVERIA_DATA="$work/data" HOME="$work/home" DISPLAY="$display" LANG=de_DE.UTF-8 MONO_IOMAP=all PATH="$PWD/stubs:$PATH" \
   mono "$runner" tests/bin/LanveRia.Tests.dll -noshadow -parallel none -xml "$work/result.xml" | tail -n 40

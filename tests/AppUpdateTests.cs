@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -35,8 +34,7 @@ namespace LanveRia.Tests
             Assert.True(closed);
             Assert.True(File.Exists(dir + "/setuplanveria.exe"));
             Assert.NotNull(Ui.Read("LastAPPUpdate"));
-            for (int i = 0; i < 100 && !File.Exists(dir + "/setuplanveria.log"); i++)
-                Thread.Sleep(100);
+            Ui.Until(() => File.Exists(dir + "/setuplanveria.log"));
             Assert.Contains("setuplanveria.exe gestartet", File.ReadAllText(dir + "/setuplanveria.log"));
         }
 
@@ -53,8 +51,9 @@ namespace LanveRia.Tests
                     using (var w = new Main_wnd())
                     {
                         w.Show();
-                        Ui.Pump(2500);
-                        Assert.Equal("Die eingetragenen Lizenzdaten sind fehlerhaft!", Ui.Get<TextBox>(w, "TxtInfo").Text);
+                        var info = Ui.Get<TextBox>(w, "TxtInfo");
+                        Ui.Until(() => info.Text == "Die eingetragenen Lizenzdaten sind fehlerhaft!");
+                        Assert.Equal("Die eingetragenen Lizenzdaten sind fehlerhaft!", info.Text);
                         Assert.False(File.Exists(dir + "/versionlanveria.txt"));
 
                         File.WriteAllText(served, "SETUP=2026-11-30\n");

@@ -18,7 +18,6 @@ namespace LanveRia.Tests
                 using (var w = new Main_wnd())
                 {
                     w.Show();
-                    Ui.Pump(300);
                 }
             }, Ui.Yes);
             Assert.StartsWith("Hinweis-Read_All_Parameter: Der Eintrag Lizenz-Key fehlt", seen[0]);

@@ -45,8 +45,9 @@ namespace LanveRia.Tests
                     Ui.Grant(w, "");
                     Assert.NotEmpty(C<ListView>(w, "listView1").Items);
                     // The start timer asks for the rights a second after the start.
-                    Ui.Pump(2500);
-                    Assert.Equal("Die eingetragenen Lizenzdaten sind fehlerhaft!", C<TextBox>(w, "TxtInfo").Text);
+                    var info = C<TextBox>(w, "TxtInfo");
+                    Ui.Until(() => info.Text == "Die eingetragenen Lizenzdaten sind fehlerhaft!");
+                    Assert.Equal("Die eingetragenen Lizenzdaten sind fehlerhaft!", info.Text);
                     Assert.Empty(C<ListView>(w, "listView1").Items);
                     Assert.Empty(C<ListView>(w, "listView2").Items);
                 }

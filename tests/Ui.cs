@@ -93,10 +93,11 @@ namespace LanveRia.Tests
         public static void Raise(Control c, string onEvent, EventArgs e = null) =>
             c.GetType().GetMethod(onEvent, All).Invoke(c, new object[] { e ?? EventArgs.Empty });
 
-        public static void Pump(int ms)
+        /// <summary>Lets the UI thread work until done holds, ten seconds at most.</summary>
+        public static void Until(Func<bool> done)
         {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
+            var end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
