@@ -33,8 +33,8 @@ for i in $(seq 50); do
   sleep 0.1
 done
 
-LANVERIA_PORT=$port LANVERIA_DATA="$work/data" HOME="$work/home" DISPLAY="$display" LANG=de_DE.UTF-8 MONO_IOMAP=all PATH="$PWD/stubs:$PATH" \
-  mono "$runner" tests/bin/LanveRia.Tests.dll -noshadow -parallel none -xml "$work/result.xml" | tail -n 40
+TMPDIR="$work" LANVERIA_PORT=$port LANVERIA_DATA="$work/data" HOME="$work/home" DISPLAY="$display" LANG=de_DE.UTF-8 MONO_IOMAP=all PATH="$PWD/stubs:$PATH" \
+  mono "$runner" tests/bin/LanveRia.Tests.dll -noshadow -parallel none -xml "$work/result.xml" 2>&1 | tail -n 40
 python3 - "$work/result.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 try:
