@@ -4,7 +4,7 @@
 set -u
 cd "$(dirname "$0")"
 need=""
-command -v mono >/dev/null || need="mono-devel libmono-system-windows-forms4.0-cil"
+command -v mono >/dev/null || need="mono-devel"
 [ -f /usr/lib/mono/4.5/System.Windows.Forms.dll ] || need="$need libmono-system-windows-forms4.0-cil"
 command -v Xvfb >/dev/null || need="$need xvfb"
 command -v xauth >/dev/null || need="$need xauth"
