@@ -34,8 +34,10 @@ namespace LanveRia.Tests
             Assert.True(closed);
             Assert.True(File.Exists(dir + "/setuplanveria.exe"));
             Assert.NotNull(Ui.Read("LastAPPUpdate"));
-            Ui.Until(() => File.Exists(dir + "/setuplanveria.log"));
-            Assert.Contains("setuplanveria.exe gestartet", File.ReadAllText(dir + "/setuplanveria.log"));
+            // The setup runs on its own: wait until its line is written, not only its file made.
+            string log = dir + "/setuplanveria.log";
+            Ui.Until(() => File.Exists(log) && File.ReadAllText(log).Contains("setuplanveria.exe gestartet"));
+            Assert.Contains("setuplanveria.exe gestartet", File.ReadAllText(log));
         }
 
         [Fact]
