@@ -416,7 +416,7 @@ namespace LanveRia
 			string meldung = "Der Pfad (Ordner) > " + cPath + " < ";
 			// The message keeps the path as entered. After trimming, drive roots fail the length
 			// test: "C:\" becomes "C:" (length 2).
-			cPath = cPath.TrimEnd(new char[] { Path.DirectorySeparatorChar });
+			cPath = cPath.TrimEnd(new char[] { Path.DirectorySeparatorChar, '\\' });
 
 			if ((string.IsNullOrWhiteSpace(cPath)) || (!(cPath.Length > 2))) {
 				Write_Registry("DL_Path", "");

@@ -37,7 +37,7 @@ namespace LanveRia.Tests
         }
 
         [Fact]
-        public void Settings_StoresLeftFields_RefusesBadKeys_CreatesFolderWithBackslash()
+        public void Settings_StoresLeftFields_RefusesBadKeys_CreatesFolderWithOneBackslash()
         {
             string dir = Ui.Fresh();
             var seen = Ui.Run(() =>
@@ -65,6 +65,10 @@ namespace LanveRia.Tests
 
                     leave("Sle9", dir + "/neu");
                     Assert.True(Directory.Exists(dir + "/neu"));
+                    Assert.Equal(dir + "/neu\\", Ui.Read("DL_Path"));
+                    // The folder now exists: leaving the field again keeps one backslash.
+                    Ui.Raise(Ui.Get<TextBox>(s, "Sle9"), "OnLeave");
+                    Ui.Raise(Ui.Get<TextBox>(s, "Sle9"), "OnLeave");
                     Assert.Equal(dir + "/neu\\", Ui.Read("DL_Path"));
                 }
             }, Ui.Yes);
