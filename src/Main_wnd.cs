@@ -739,11 +739,13 @@ namespace LanveRia
                                 if (listView2.Items[i].SubItems[9].Text == "*")
                                 {
                                     if (l_JsnChange)
+                                    {
                                         if (cSelData.Length > 0)
                                         {
                                             cSelData += "&";
                                         }
-                                    cSelData += "date=" + FileDate(listView2.Items[i].SubItems[7].Text);
+                                        cSelData += "date=" + FileDate(listView2.Items[i].SubItems[7].Text);
+                                    }
                                     MessageBox.Show(this, "Diese Datei wird upgedated" + CRLF +
                                         listView2.Items[i].SubItems[7].Text + CRLF + "ab Datumsgrenze " + CRLF + cSelData, "Update-Hinweis");
                                     listView2.Items[i].SubItems[9].Text = "";
@@ -1690,6 +1692,7 @@ namespace LanveRia
                                 }
                                 else
                                 {
+                                    l_JsnChange = false;
                                     DTP1.Text = null;
                                 }
                                 PshAuto.PerformClick();

@@ -63,13 +63,15 @@ namespace LanveRia.Tests
         }
 
         [Fact]
-        public void UpdateCheck_ListsChangedMethodAndSupplier_DownloadsOnlyThose_ThenReportsNoChange()
+        public void UpdateCheck_ListsChangedMethodAndSupplier_Rb6FetchesThemWhole_Rb7FromFileDate_ThenNoChange()
         {
             string dir = Ui.Complete();
             string data = Path.Combine(Ui.Data, "velvevia_data.json");
             string original = File.ReadAllText(data);
             string list = null;
-            string[] afterUpdate = null;
+            string[] modes = { "RB6", "RB7" };
+            var rounds = new System.Collections.Generic.List<string[]>();
+            var totals = new System.Collections.Generic.List<string>();
             try
             {
                 var seen = Ui.Run(() =>
@@ -79,25 +81,28 @@ namespace LanveRia.Tests
                         Ui.Grant(w, "2099-12-31");
                         Ui.Call(w, "ReadDate");
                         Ui.Get<Button>(w, "PshAuto").PerformClick();
-
-                        // A change one second after the download, so that it is newer than the files.
-                        System.Threading.Thread.Sleep(1100);
-                        var records = JObject.Parse(original);
-                        string later = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
-                        records["manufacturer"][0]["updated"] = later;
-                        records["supplier_shortcut"]["GHSUED"][1]["updated"] = later;
-                        File.WriteAllText(data, records.ToString());
-                        int before = Requested(Log(dir)).Length;
-                        Ui.Call(w, "ReadDate");
-                        afterUpdate = Requested(Log(dir)).Skip(before).ToArray();
+                        foreach (string mode in modes)
+                        {
+                            // A change one second after the download, so that it is newer than the files.
+                            System.Threading.Thread.Sleep(1100);
+                            var records = JObject.Parse(original);
+                            string later = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
+                            records["manufacturer"][0]["updated"] = later;
+                            records["supplier_shortcut"]["GHSUED"][1]["updated"] = later;
+                            File.WriteAllText(data, records.ToString());
+                            int before = Requested(Log(dir)).Length;
+                            Ui.Call(w, "ReadDate");
+                            rounds.Add(Requested(Log(dir)).Skip(before).ToArray());
+                            totals.Add(File.ReadAllText(dir + "/manufacturer_json.txt") + File.ReadAllText(dir + "/supplier_shortcut_GHSUED_json.txt"));
+                        }
                         Ui.Call(w, "ReadDate");
                     }
                 }, (f, t) =>
                 {
                     if (f is Update_wnd u)
                     {
-                        list = Ui.Get<TextBox>(u, "Txt1").Text;
-                        Ui.Get<RadioButton>(u, "RB6").Checked = true;
+                        list = list ?? Ui.Get<TextBox>(u, "Txt1").Text;
+                        Ui.Get<RadioButton>(u, modes[rounds.Count]).Checked = true;
                         Ui.Get<Button>(u, "PshOK").PerformClick();
                     }
                     else
@@ -109,9 +114,15 @@ namespace LanveRia.Tests
                     + "Großhändler: 4 importiert: 0", seen[0]);
                 Assert.Equal(new[] { "supplier_shortcut|GHSUED", "manufacturer" },
                     list.Split('\n').Where(l => l.Length > 0 && !char.IsDigit(l[0])));
+                // RB6: only the changed files, whole, without a date; RB7: the same files from their file dates.
+                Assert.Equal(new[] { "date|", "supplier_shortcut|", "manufacturer|" }, rounds[0].Select(r => r.Substring(0, r.IndexOf('|') + 1)));
+                Assert.DoesNotContain(rounds[0], r => r.Contains("date="));
+                Assert.EndsWith("|supplier=GHSUED", rounds[0][1]);
+                Assert.Equal(2, totals[0].Split(new[] { "\"total\": 2" }, StringSplitOptions.None).Length - 1);
                 Assert.Equal(new[] { "date|GET|", "supplier_shortcut|POST|date=", "manufacturer|POST|date=" },
-                    afterUpdate.Select(r => r.Substring(0, r.IndexOf('|') + (r.Contains("date=") ? r.IndexOf("date=") - r.IndexOf('|') + 5 : 5))));
-                Assert.Contains(afterUpdate, r => r.EndsWith("&supplier=GHSUED"));
+                    rounds[1].Select(r => r.Substring(0, r.IndexOf('|') + (r.Contains("date=") ? r.IndexOf("date=") - r.IndexOf('|') + 5 : 5))));
+                Assert.EndsWith("&supplier=GHSUED", rounds[1][1]);
+                Assert.Equal(2, totals[1].Split(new[] { "\"total\": 1" }, StringSplitOptions.None).Length - 1);
                 Assert.StartsWith("Hinweis: *** Import-Check ***" + n + n + "Seit dem letzten Download sind keine Änderungen", seen.Last());
                 Assert.Contains("Methoden: 6 importiert: 5", seen.Last());
             }
