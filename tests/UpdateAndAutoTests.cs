@@ -71,7 +71,7 @@ namespace LanveRia.Tests
             string list = null;
             string[] modes = { "RB6", "RB7" };
             var rounds = new System.Collections.Generic.List<string[]>();
-            var totals = new System.Collections.Generic.List<string>();
+            var saved = new System.Collections.Generic.List<string[]>();
             try
             {
                 var seen = Ui.Run(() =>
@@ -93,7 +93,7 @@ namespace LanveRia.Tests
                             int before = Requested(Log(dir)).Length;
                             Ui.Call(w, "ReadDate");
                             rounds.Add(Requested(Log(dir)).Skip(before).ToArray());
-                            totals.Add(File.ReadAllText(dir + "/manufacturer_json.txt") + File.ReadAllText(dir + "/supplier_shortcut_GHSUED_json.txt"));
+                            saved.Add(new[] { "manufacturer", "supplier_shortcut_GHSUED" }.Select(f => File.ReadAllText(dir + "/" + f + "_json.txt")).ToArray());
                         }
                         Ui.Call(w, "ReadDate");
                     }
@@ -118,11 +118,11 @@ namespace LanveRia.Tests
                 Assert.Equal(new[] { "date|", "supplier_shortcut|", "manufacturer|" }, rounds[0].Select(r => r.Substring(0, r.IndexOf('|') + 1)));
                 Assert.DoesNotContain(rounds[0], r => r.Contains("date="));
                 Assert.EndsWith("|supplier=GHSUED", rounds[0][1]);
-                Assert.Equal(2, totals[0].Split(new[] { "\"total\": 2" }, StringSplitOptions.None).Length - 1);
+                Assert.All(saved[0], file => Assert.Contains("\"total\": 2", file));
                 Assert.Equal(new[] { "date|GET|", "supplier_shortcut|POST|date=", "manufacturer|POST|date=" },
                     rounds[1].Select(r => r.Substring(0, r.IndexOf('|') + (r.Contains("date=") ? r.IndexOf("date=") - r.IndexOf('|') + 5 : 5))));
                 Assert.EndsWith("&supplier=GHSUED", rounds[1][1]);
-                Assert.Equal(2, totals[1].Split(new[] { "\"total\": 1" }, StringSplitOptions.None).Length - 1);
+                Assert.All(saved[1], file => Assert.Contains("\"total\": 1", file));
                 Assert.StartsWith("Hinweis: *** Import-Check ***" + n + n + "Seit dem letzten Download sind keine Änderungen", seen.Last());
                 Assert.Contains("Methoden: 6 importiert: 5", seen.Last());
             }
