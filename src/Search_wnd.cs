@@ -27,7 +27,12 @@ namespace LanveRia
         {
             if (chk1.Checked)
             {
-                if (chk2.Checked)
+                // A hit at index 0 leaves no text before it.
+                if (nPosAbsolut < 0)
+                {
+                    nPos = -1;
+                }
+                else if (chk2.Checked)
                 {
                     nPos = cText.LastIndexOf(Sle1.Text, nPosAbsolut);
                 }
@@ -52,9 +57,9 @@ namespace LanveRia
                 Txt21.Text = (nPos + 1).ToString();
                 if (chk1.Checked)
                 {
-                    // Backward search moves the next start before the hit, e.g. a term of length 3
-                    // found at index 10 gives 7.
-                    nPosAbsolut = nPos - Sle1.Text.Length;
+                    // Backward search moves the next start just before the hit, e.g. a term found
+                    // at index 10 gives 9, so a term ending at index 9 is found next.
+                    nPosAbsolut = nPos - 1;
                 }
                 else
                 {
@@ -68,11 +73,11 @@ namespace LanveRia
             }
             else
             {
-                // A nonzero start means an earlier hit existed. Resetting to 0 restarts the next
-                // search at the text beginning.
-                MessageBox.Show(nPosAbsolut > 0 ? "Kein weiteres Vorkommen des Suchbegriffs" : "Suchbegriff nicht gefunden","Begriff suchen");
+                // A start past the text beginning (backward: before the text end) means an earlier
+                // hit existed. The next search starts again at the text beginning (backward: end).
+                MessageBox.Show((chk1.Checked ? nPosAbsolut < cText.Length : nPosAbsolut > 0) ? "Kein weiteres Vorkommen des Suchbegriffs" : "Suchbegriff nicht gefunden","Begriff suchen");
                 nPos = 0;
-                nPosAbsolut = 0;
+                nPosAbsolut = chk1.Checked ? cText.Length : 0;
                 PshSearch.Text = "Suchen";
                 Txt21.Text = "";
                 Sle1.Focus(); 
@@ -87,7 +92,7 @@ namespace LanveRia
 
         private void Sle1_TextChanged(object sender, EventArgs e)
         {
-            if (nPosAbsolut > 0)
+            if (nPosAbsolut != 0)
             {
                 // Resetting to 0 before unchecking chk1 makes its handler leave the start at 0.
                 nPosAbsolut = 0;
@@ -129,12 +134,12 @@ namespace LanveRia
                 Sle1.Enabled = false;
                 PshGo.Enabled = true;
                 // Int64 because ten digits can exceed the int range. Values are clamped to
-                // 1..length+1.
-                if (Convert.ToInt64(Sle2.Text) < 1)
+                // 1..length+1; pasted text that is no such number counts as below 1.
+                if (!Int64.TryParse(Sle2.Text, out long nWert) || nWert < 1)
                 {
                     Sle2.Text = "1";
                 }
-                if (Convert.ToInt64(Sle2.Text) > cText.Length + 1)
+                if (nWert > cText.Length + 1)
                 {
                     Sle2.Text = (cText.Length + 1).ToString();
                 }
@@ -182,14 +187,14 @@ namespace LanveRia
             else
             {
                 // Undoes the shift made when backward was chosen. A start at the text end means
-                // nothing was found yet, so it goes back to 0.
+                // nothing was found yet, so it goes back to 0; -1 follows a hit at index 0.
                 if (nPosAbsolut == cText.Length)
                 {
                     nPosAbsolut = 0;
                 }
                 else
                 {
-                    if (nPosAbsolut > 0)
+                    if (nPosAbsolut != 0)
                     {
                         nPosAbsolut += Sle1.Text.Length;
                     }

@@ -76,10 +76,10 @@ namespace LanveRia.Tests
         }
 
         [Fact]
-        public void Search_FindsForwardBackwardWithAndWithoutCase_GoesToPosition()
+        public void Search_FindsForwardBackwardWithAndWithoutCase_BackwardPastFirstHitStartsAtEnd_GoesToPosition()
         {
             Ui.Fresh();
-            const string text = "Alpha beta ALPHA gamma alpha";
+            const string text = "Alpha beta ALPHA gamma alphaalpha";
             var seen = Ui.Run(() =>
             {
                 using (var w = new Main_wnd())
@@ -105,17 +105,31 @@ namespace LanveRia.Tests
                 Ui.Get<CheckBox>(s, "chk1").Checked = true;
                 Assert.Equal(11, hit());
                 Assert.Equal(0, hit());
+                // Forward again from the hit at index 0, and back.
+                Ui.Get<CheckBox>(s, "chk1").Checked = false;
+                Assert.Equal(11, hit());
+                Ui.Get<CheckBox>(s, "chk1").Checked = true;
+                Assert.Equal(0, hit());
+                // Past the first hit backward says so and starts again at the end; a term right
+                // before the last hit is found.
+                search.PerformClick();
+                Assert.Equal(28, hit());
+                Assert.Equal(23, hit());
 
                 term.Text = "";
+                Ui.Get<TextBox>(s, "Sle2").Text = "7x";
+                Assert.Equal("1", Ui.Get<TextBox>(s, "Sle2").Text);
                 Ui.Get<TextBox>(s, "Sle2").Text = "7";
                 Ui.Get<Button>(s, "PshGo").PerformClick();
                 Assert.Equal(6, main.SelectionStart);
                 Ui.Get<TextBox>(s, "Sle2").Text = "";
                 term.Text = "delta";
+                Ui.Get<CheckBox>(s, "chk1").Checked = true;
                 search.PerformClick();
                 s.DialogResult = DialogResult.Cancel;
             });
-            Assert.Equal("Begriff suchen: Suchbegriff nicht gefunden", seen.Last());
+            Assert.Equal(new[] { "Search_wnd", "Begriff suchen: Kein weiteres Vorkommen des Suchbegriffs",
+                "Begriff suchen: Suchbegriff nicht gefunden" }, seen);
         }
 
         [Fact]
