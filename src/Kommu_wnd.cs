@@ -70,24 +70,25 @@ namespace LanveRia
 				// already built by this point.
 				this.DialogResult = DialogResult.None;
 		  }
-			else if (String.IsNullOrWhiteSpace(cResult)) this.DialogResult = DialogResult.Cancel;
+			else if (cResult.Equals("&subject="))
+			{
+				// Nothing entered: nothing is sent, as with Beenden.
+				cResult = "";
+				this.DialogResult = DialogResult.Cancel;
+			}
 			else this.DialogResult = DialogResult.OK;
 		}
 
 		private void Sle1_TextChanged(object sender, EventArgs e)
 		{
 			// The caret sits after the typed character, so c is that character's index: "12a" with
-			// the caret at 3 gives c = 2 and leaves "12". Setting Text fires this handler again,
-			// which then finds no match.
+			// the caret at 3 gives c = 2 and leaves "12". Every character that is no digit goes, so
+			// pasted text is cleaned at once. Setting Text fires this handler again, which then
+			// finds no match.
 			int c = Sle1.SelectionStart - 1;
 			string x = "[^0-9]";
 			if (Regex.IsMatch(Sle1.Text, x)) {
-			  if (c == Sle1.Text.Length-1) {
-				  Sle1.Text = Sle1.Text.Remove(c);
-					Sle1.SelectionStart = c;
-				} else {
-				  Sle1.Text = Sle1.Text.Substring(0, c) + Sle1.Text.Substring(c + 1);
-				}
+				Sle1.Text = Regex.Replace(Sle1.Text, x, "");
 				Sle1.SelectionStart = c;
 			}
 		}
@@ -97,12 +98,7 @@ namespace LanveRia
 			int c = Sle2.SelectionStart - 1;
 			string x = "[^0-9.]";
 			if (Regex.IsMatch(Sle2.Text, x)) {
-				if (c == Sle2.Text.Length-1) {
-					Sle2.Text = Sle2.Text.Remove(c);
-					Sle2.SelectionStart = c;
-				} else {
-				  Sle2.Text = Sle2.Text.Substring(0, c) + Sle2.Text.Substring(c + 1);
-				}
+				Sle2.Text = Regex.Replace(Sle2.Text, x, "");
 				Sle2.SelectionStart = c;
 			}
 		}

@@ -119,7 +119,7 @@ namespace LanveRia.Tests
         }
 
         [Fact]
-        public void Message_IsSentAndKept_EmailWithoutAtKeepsDialogOpen()
+        public void Message_IsSentAndKept_PastedNumbersAreCleaned_EmailWithoutAtKeepsDialogOpen()
         {
             Ui.Complete();
             string kept = Path.Combine(Ui.Data, "communication.txt");
@@ -136,6 +136,12 @@ namespace LanveRia.Tests
             {
                 if (!(f is Kommu_wnd k)) { f.DialogResult = DialogResult.OK; return; }
                 Action<string, string> put = (field, value) => Ui.Get<TextBox>(k, field).Text = value;
+                // Pasted text keeps only the characters that the box takes.
+                Ui.Get<TextBox>(k, "Sle1").Paste("12ab34");
+                Ui.Get<TextBox>(k, "Sle2").Paste("1.2-x3");
+                Assert.Equal("1234|1.23", Ui.Get<TextBox>(k, "Sle1").Text + "|" + Ui.Get<TextBox>(k, "Sle2").Text);
+                put("Sle1", "");
+                put("Sle2", "");
                 put("Sle3", "Frage zu Preisen");
                 put("Sle4", "Wann kommen die neuen Preise?");
                 put("Sle5", "5");
