@@ -259,7 +259,15 @@ namespace LanveRia
             if (Sle3.Text.Equals("0") && Sle4.Text.Equals("0") && Convert.ToInt32(Sle30.Text) > 0 &&
                 nTotal > 0 && nTotal >= Convert.ToInt32(Sle30.Text))
             {
-                _Textbox.Text = cResult.Substring(0, AT(cResult, 0, Convert.ToInt32(Sle30.Text)));
+                int nTextsize = AT(cResult, 0, Convert.ToInt32(Sle30.Text));
+                if (nTextsize > 0)
+                {
+                    _Textbox.Text = cResult.Substring(0, nTextsize);
+                }
+                else
+                {
+                    _Textbox.Text = cResult;
+                }
             }
             else
             {
@@ -1104,7 +1112,8 @@ namespace LanveRia
                         }
                     }
                 }
-                listView2.Items[0].EnsureVisible();
+                if (listView2.Items.Count > 0)
+                    listView2.Items[0].EnsureVisible();
                 Application.DoEvents();
             }
 
@@ -2046,7 +2055,12 @@ namespace LanveRia
             }
             using (var client = new WebClient())
             {
-                client.DownloadFile(cAPP_URL + cFile, cDL_Path + cFile);
+                // A server that can't be reached leaves cResponse empty; the message below names it.
+                try
+                {
+                    client.DownloadFile(cAPP_URL + cFile, cDL_Path + cFile);
+                }
+                catch (WebException) { }
                 Application.DoEvents();
                 if (File.Exists(cDL_Path + cFile) && !IsFileInUse(cDL_Path + cFile))
                 {

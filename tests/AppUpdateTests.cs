@@ -41,7 +41,7 @@ namespace LanveRia.Tests
         }
 
         [Fact]
-        public void StartCheck_WithinDays_AsksNothing_VersionFileWithoutSection_IsNamed()
+        public void StartCheck_WithinDays_AsksNothing_VersionFileWithoutSectionOrServer_IsNamed()
         {
             string dir = Ui.Complete("ChkUpdate", "TRUE", "Days", "3", "LastAPPUpdate", DateTime.Now.AddDays(-1).ToString());
             string served = Path.Combine(Ui.Data, "_kfeviewer", "versionlanveria.txt");
@@ -60,10 +60,15 @@ namespace LanveRia.Tests
 
                         File.WriteAllText(served, "SETUP=2026-11-30\n");
                         Assert.False((bool)Ui.Call(w, "AppUpdate", false));
+                        // A server that can't be reached is named the same way.
+                        using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Ui.Key, true))
+                            key.SetValue("URL_APP", "http://127.0.0.1:9/_kfeviewer");
+                        Assert.False((bool)Ui.Call(w, "AppUpdate", false));
                     }
                 }, Ui.Yes);
-                Assert.Equal("APP-Update: Die Versions-Datei >versionlanveria.txt< auf dem Server " + Ui.Url
-                    + "/_kfeviewer/ konnte nicht gelesen werden ! Abbruch.SETUP=2026-11-30\n", seen.Single());
+                Assert.Equal(new[] { "APP-Update: Die Versions-Datei >versionlanveria.txt< auf dem Server " + Ui.Url
+                    + "/_kfeviewer/ konnte nicht gelesen werden ! Abbruch.SETUP=2026-11-30\n", "APP-Update: Die Versions-Datei "
+                    + ">versionlanveria.txt< auf dem Server http://127.0.0.1:9/_kfeviewer/ konnte nicht gelesen werden ! Abbruch." }, seen);
             }
             finally
             {

@@ -56,7 +56,7 @@ namespace LanveRia.Tests
         }
 
         [Fact]
-        public void Rights_Granted_FillsMethodsSuppliersAndExpiry_Expired_HidesSendAndAuto()
+        public void Rights_Granted_FillsMethodsSuppliersAndExpiry_NoSupplierMethod_Expired_HidesSendAndAuto()
         {
             Ui.Complete();
             var seen = Ui.Run(() =>
@@ -73,6 +73,13 @@ namespace LanveRia.Tests
                     Assert.Equal(new[] { "GHNORD|SS", "GHNORD|ST", "GHSUED|SS", "GHSUED|ST" },
                         C<ListView>(w, "listView2").Items.Cast<ListViewItem>().Select(i => i.Text + "|" + i.SubItems[8].Text));
                     Assert.True(C<Button>(w, "PshSend").Visible && C<Button>(w, "PshAuto").Visible);
+
+                    // Suppliers, but no supplier method: the supplier list stays empty.
+                    var box = C<TextBox>(w, "_Textbox");
+                    box.Text = string.Join("\n", box.Text.Split('\n').Where(l => !l.Contains("\"supplier_")));
+                    Ui.Call(w, "Fill_Cmb1_Methode", box.Text);
+                    Ui.Call(w, "Fill_Cmb2_GH", box.Text);
+                    Assert.Empty(C<ListView>(w, "listView2").Items);
 
                     Ui.Grant(w, "2020-01-01");
                     Assert.False(C<Button>(w, "PshSend").Visible);
@@ -98,6 +105,9 @@ namespace LanveRia.Tests
                     Assert.Equal(new[] { "5", "5", "0", "true", "Success" }, Columns(Row(w, "listView1", "article"), 2, 3, 4, 5, 6));
                     Assert.Contains("\"id\": 2", text.Text);
                     Assert.DoesNotContain("\"id\": 3", text.Text);
+                    // As many records as the view shows: the whole answer.
+                    Send(w, "manufacturer");
+                    Assert.Contains("Schalterbau Muster", text.Text);
 
                     Send(w, "supplier_shortcut", "GHNORD", () =>
                     {
