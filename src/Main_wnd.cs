@@ -685,7 +685,7 @@ namespace LanveRia
             if (l_Backup)
             {
                 string cDate = DateTime.Now.ToString("yyyyMMdd_HHmmss");
-                BackupProcess(cDL_Path.TrimEnd(Path.DirectorySeparatorChar) + " " + cDL_Path + "Backup_Connect_" + cDate + " *_json.txt",true);
+                BackupProcess("\"" + cDL_Path.TrimEnd(Path.DirectorySeparatorChar, '\\') + "\" \"" + cDL_Path + "Backup_Connect_" + cDate + "\" *_json.txt",true);
             }
             if (l_JsnDelete)
                 DeleteAllJsonFiles();
@@ -2196,7 +2196,7 @@ namespace LanveRia
                 {
                     cOrder = cOrder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                     DeleteAllJsonFiles();
-                    BackupProcess(cOrder + " " + cDL_Path.TrimEnd(Path.DirectorySeparatorChar) + " *_json.txt",false);
+                    BackupProcess("\"" + cOrder.TrimEnd(Path.DirectorySeparatorChar) + "\" \"" + cDL_Path.TrimEnd(Path.DirectorySeparatorChar, '\\') + "\" *_json.txt",false);
                     PshRechte.PerformClick();
                 }
             }
