@@ -2194,9 +2194,9 @@ namespace LanveRia
                 if (MessageBox.Show(this, "*** Wiederherstellung ***" + CRLF +CRLF + "Sie haben die Wiederherstellung der Daten im Downloadordner aus dem Backup" + CRLF +
                     cOrder + CRLF + "gewählt. Sind Sie sicher ?", "Restore-Anfrage", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    cOrder = cOrder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                    cOrder = cOrder.TrimEnd(Path.DirectorySeparatorChar);
                     DeleteAllJsonFiles();
-                    BackupProcess("\"" + cOrder.TrimEnd(Path.DirectorySeparatorChar) + "\" \"" + cDL_Path.TrimEnd(Path.DirectorySeparatorChar, '\\') + "\" *_json.txt",false);
+                    BackupProcess("\"" + cOrder + "\" \"" + cDL_Path.TrimEnd(Path.DirectorySeparatorChar, '\\') + "\" *_json.txt",false);
                     PshRechte.PerformClick();
                 }
             }
