@@ -326,9 +326,9 @@ namespace LanveRia
         private void Cmb1_SelectionChangeCommitted(object sender, EventArgs e)
         //================================================================
         {
-            var selValuePue = (KeyValuePair<string, bool>)Cmb1.SelectedItem;
-            selKey = selValuePue.Key;
-            selValue = selValuePue.Value;
+            var selItem = (KeyValuePair<string, bool>)Cmb1.SelectedItem;
+            selKey = selItem.Key;
+            selValue = selItem.Value;
             if (selValue)
             {
 
@@ -630,9 +630,9 @@ namespace LanveRia
                 {
                     listView1.Items[item.Index].Selected = true;
                     Cmb1.SelectedIndex = Cmb1.FindStringExact(item.Text);
-                    var selValuePue = (KeyValuePair<string, bool>)Cmb1.SelectedItem;
-                    selKey = selValuePue.Key;
-                    selValue = selValuePue.Value;
+                    var selItem = (KeyValuePair<string, bool>)Cmb1.SelectedItem;
+                    selKey = selItem.Key;
+                    selValue = selItem.Value;
                     SendMethode();
                     Application.DoEvents();
                     break;
@@ -711,9 +711,9 @@ namespace LanveRia
             for (n = 0; n <= Cmb1.Items.Count - 1; n++)
             {
                 Cmb1.SelectedIndex = n;
-                var selValuePue = (KeyValuePair<string, bool>)Cmb1.SelectedItem;
-                selKey = selValuePue.Key;
-                selValue = selValuePue.Value;
+                var selItem = (KeyValuePair<string, bool>)Cmb1.SelectedItem;
+                selKey = selItem.Key;
+                selValue = selItem.Value;
                 if (selValue)
                 {
                     Sle8.Text = cVELVEVIA_URL + "/" + selKey;
@@ -1058,7 +1058,7 @@ namespace LanveRia
         {
             string cKey = "\"supplier\": [";
             string cDelimiter = "]";
-            string cAnd = "";
+            string cPrefix = "";
             string cFile = "";
             string cResult = "";
             string cKz = "";
@@ -1085,8 +1085,8 @@ namespace LanveRia
                             if (item.Text.Equals("supplier_shortcut"))
                             {
                                 cKz = "SS";
-                                cAnd = item.Text + "_";
-                                cFile = cDL_Path + cAnd + line + "_json.txt";
+                                cPrefix = item.Text + "_";
+                                cFile = cDL_Path + cPrefix + line + "_json.txt";
                                 cHeaderArray = GetHeaderArray(cFile);
                                 var lvitem = new ListViewItem(new[]{line,FileDate(cFile),
                                     cHeaderArray[6], cHeaderArray[4], cHeaderArray[5],
@@ -1098,8 +1098,8 @@ namespace LanveRia
                             if (item.Text.Equals("supplier_construction_time"))
                             {
                                 cKz = "ST";
-                                cAnd = item.Text + "_";
-                                cFile = cDL_Path + cAnd + line + "_json.txt";
+                                cPrefix = item.Text + "_";
+                                cFile = cDL_Path + cPrefix + line + "_json.txt";
                                 cHeaderArray = GetHeaderArray(cFile);
                                 var lvitem = new ListViewItem(new[]{line,FileDate(cFile),
                                     cHeaderArray[6], cHeaderArray[4], cHeaderArray[5],
@@ -1573,11 +1573,11 @@ namespace LanveRia
             string cResult = "";
             string cReturn = "";
             string cKz = "";
-            int n1 = 0;
-            int n2 = 0;
-            int n3 = 0;
-            int n4 = 0;
-            int n5 = 0;
+            int nSupplier = 0;
+            int nSupplierFiles = 0;
+            int nMethods = 0;
+            int nMethodFiles = 0;
+            int nChanged = 0;
 
             if (File.Exists(cFile) && !IsFileInUse(cFile))
             {
@@ -1599,16 +1599,16 @@ namespace LanveRia
                             {
                                 if (item2.SubItems[8].Text == cKz)
                                 {
-                                    n1++;
+                                    nSupplier++;
                                     if (!string.IsNullOrWhiteSpace(item2.SubItems[7].Text))
                                     {
-                                        n2++;
+                                        nSupplierFiles++;
                                     }
                                     cResult = Compare_Update(cResponse, item.Text, item2.Text, item2.SubItems[1].Text, item2.SubItems[7].Text);
                                     cReturn += cResult;
                                     if (cResult.Length > 0)
                                     {
-                                        n5++;
+                                        nChanged++;
                                         item2.SubItems[9].Text = "*";
                                     }
                                 }
@@ -1616,16 +1616,16 @@ namespace LanveRia
                         }
                         else
                         {
-                            n3++;
+                            nMethods++;
                             if (!string.IsNullOrWhiteSpace(item.SubItems[7].Text))
                             {
-                                n4++;
+                                nMethodFiles++;
                             }
                             cResult = Compare_Update(cResponse, item.Text, "", item.SubItems[1].Text, item.SubItems[7].Text);
                             cReturn += cResult;
                             if (cResult.Length > 0)
                             {
-                                n5++;
+                                nChanged++;
                                 item.SubItems[8].Text = "*";
                             }
                         }
@@ -1636,14 +1636,14 @@ namespace LanveRia
                 }
                 else
                 {
-                    if (n5 == 0)
+                    if (nChanged == 0)
                     {
                         cReturn += "Seit dem letzten Download sind keine Änderungen in den Daten vorhanden." + CRLF;
-                        if (n3 != n4 || n1 != n2)
+                        if (nMethods != nMethodFiles || nSupplier != nSupplierFiles)
                         {
                             cReturn += "Es wurden noch nicht alle JSon-Dateien Ihres Lizenzumfangs eingelesen." + CRLF +
-                           "Methoden: " + n3.ToString() + " importiert: " + n4.ToString() + CRLF +
-                           "Großhändler: " + n1.ToString() + " importiert: " + n2.ToString() + CRLF;
+                           "Methoden: " + nMethods.ToString() + " importiert: " + nMethodFiles.ToString() + CRLF +
+                           "Großhändler: " + nSupplier.ToString() + " importiert: " + nSupplierFiles.ToString() + CRLF;
                         }
                         if (!string.IsNullOrWhiteSpace(cReturn))
                             MessageBox.Show(this, "*** Import-Check ***" + CRLF + CRLF + cReturn, "Hinweis");
@@ -1822,9 +1822,9 @@ namespace LanveRia
                 {
                     listView1.Items[item.Index].Selected = true;
                     Cmb1.SelectedIndex = Cmb1.FindStringExact(item.Text);
-                    var selValuePue = (KeyValuePair<string, bool>)Cmb1.SelectedItem;
-                    selKey = selValuePue.Key;
-                    selValue = selValuePue.Value;
+                    var selItem = (KeyValuePair<string, bool>)Cmb1.SelectedItem;
+                    selKey = selItem.Key;
+                    selValue = selItem.Value;
                     _Textbox.Text = "Lade Daten >" + selKey + "< !";
                     SendMethode();
                     if (l_TradeLang)
@@ -2157,9 +2157,9 @@ namespace LanveRia
         public void Write_LOGRequest(string cLogText)
         //================================
         {
-            string cLOGDir = DateTime.Now.ToString("yyyy_MM_dd") + "_Request.log";
+            string cLOGFile = DateTime.Now.ToString("yyyy_MM_dd") + "_Request.log";
             if (Directory.Exists(cDL_Path))
-                File.AppendAllText(cDL_Path + cLOGDir, DateTime.Now.ToString("HH:mm:ss") + "_" + cLogText + CRLF);
+                File.AppendAllText(cDL_Path + cLOGFile, DateTime.Now.ToString("HH:mm:ss") + "_" + cLogText + CRLF);
         }
 
         //================================
