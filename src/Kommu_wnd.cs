@@ -81,25 +81,25 @@ namespace LanveRia
 
 		private void Sle1_TextChanged(object sender, EventArgs e)
 		{
-			// The caret sits after the typed character, so c is that character's index: "12a" with
-			// the caret at 3 gives c = 2 and leaves "12". Every character that is no digit goes, so
-			// pasted text is cleaned at once. Setting Text fires this handler again, which then
-			// finds no match.
-			int c = Sle1.SelectionStart - 1;
-			string x = "[^0-9]";
-			if (Regex.IsMatch(Sle1.Text, x)) {
-				Sle1.Text = Regex.Replace(Sle1.Text, x, "");
-				Sle1.SelectionStart = c;
+			// The caret sits after the typed character, so nCaret is that character's index: "12a"
+			// with the caret at 3 gives nCaret = 2 and leaves "12". Every character that is no digit
+			// goes, so pasted text is cleaned at once. Setting Text fires this handler again, which
+			// then finds no match.
+			int nCaret = Sle1.SelectionStart - 1;
+			string cInvalid = "[^0-9]";
+			if (Regex.IsMatch(Sle1.Text, cInvalid)) {
+				Sle1.Text = Regex.Replace(Sle1.Text, cInvalid, "");
+				Sle1.SelectionStart = nCaret;
 			}
 		}
 
 		private void Sle2_TextChanged(object sender, EventArgs e)
 		{
-			int c = Sle2.SelectionStart - 1;
-			string x = "[^0-9.]";
-			if (Regex.IsMatch(Sle2.Text, x)) {
-				Sle2.Text = Regex.Replace(Sle2.Text, x, "");
-				Sle2.SelectionStart = c;
+			int nCaret = Sle2.SelectionStart - 1;
+			string cInvalid = "[^0-9.]";
+			if (Regex.IsMatch(Sle2.Text, cInvalid)) {
+				Sle2.Text = Regex.Replace(Sle2.Text, cInvalid, "");
+				Sle2.SelectionStart = nCaret;
 			}
 		}
 
@@ -110,9 +110,9 @@ namespace LanveRia
 
 		private void Sle5_TextChanged(object sender, EventArgs e)
 		{
-			string x = "[^1-6]";
+			string cInvalid = "[^1-6]";
 			// MaxLength is 1, so the character before the caret is the only one in the box.
-			if (Regex.IsMatch(Sle5.Text, x)) Sle5.Text = Sle5.Text.Remove(Sle5.SelectionStart-1);
+			if (Regex.IsMatch(Sle5.Text, cInvalid)) Sle5.Text = Sle5.Text.Remove(Sle5.SelectionStart-1);
 		}
 
 		private void Sle1_Leave(object sender, EventArgs e)

@@ -18,17 +18,16 @@ namespace LanveRia
             // that.
             Application.Run(new Main_wnd());
 
-            JSonData obe = new JSonData();
+            JSonData oJSonData = new JSonData();
 
-            obe[0] = new data("communication", "true", "Success", "0");
-            obe[1] = new data("communication", "true", "Success", "0");
-            obe[2] = new data("communication", "true", "Success", "0");
-            obe[3] = new data("communication", "true", "Success", "0");
+            oJSonData[0] = new data("communication", "true", "Success", "0");
+            oJSonData[1] = new data("communication", "true", "Success", "0");
+            oJSonData[2] = new data("communication", "true", "Success", "0");
+            oJSonData[3] = new data("communication", "true", "Success", "0");
 
             // Prints "Name: communication, true", since the constructor stores its arguments as
             // Status, Message, Limit, Offset in that order.
-            Console.WriteLine("Name: {0}, {1}", obe[1].Status, obe[1].Message);
-            string s = obe[2].Status;
+            Console.WriteLine("Name: {0}, {1}", oJSonData[1].Status, oJSonData[1].Message);
 
             Console.ReadLine();
         } // Main
@@ -38,7 +37,7 @@ namespace LanveRia
     class JSonData
     {
         // Array der Objekte erstellen
-        private data[] nPos = new data[8];
+        private data[] aData = new data[8];
 
         // Konstruktor
         public JSonData() { }
@@ -50,15 +49,15 @@ namespace LanveRia
             {
                 // Indexes run 0 to 7; anything outside throws IndexOutOfRangeException, and an
                 // unset slot returns null.
-                return nPos[index];
+                return aData[index];
             } // get
 
             set
             {
                 // Each slot is write-once: a second assignment leaves the first record in place
                 // and only prints a notice.
-                if (nPos[index] == null)
-                    nPos[index] = value;
+                if (aData[index] == null)
+                    aData[index] = value;
                 else
                     Console.WriteLine("Der Index {0} ist bereits belegt", index);
             } // set
