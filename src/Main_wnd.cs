@@ -1214,23 +1214,23 @@ namespace LanveRia
             {
                 if (c is TextBox)
                 {
-                    ((TextBox)c).Enabled = l_mode;
+                    c.Enabled = l_mode;
                 }
                 if (c is ListBox)
                 {
-                    ((ListBox)c).Enabled = l_mode;
+                    c.Enabled = l_mode;
                 }
                 if (c is ComboBox)
                 {
-                    ((ComboBox)c).Enabled = l_mode;
+                    c.Enabled = l_mode;
                 }
                 if (c is DateTimePicker)
                 {
-                    ((DateTimePicker)c).Enabled = l_mode;
+                    c.Enabled = l_mode;
                 }
                 if (c is Button)
                 {
-                    ((Button)c).Enabled = l_mode;
+                    c.Enabled = l_mode;
                 }
             }
         }
@@ -1368,7 +1368,6 @@ namespace LanveRia
         {
             string chkString = "";
             string endString = CRLF;
-            string cResult = "";
             string[] aResult = new string[8];
             if (File.Exists(cFile) && !IsFileInUse(cFile))
             {
@@ -1398,7 +1397,6 @@ namespace LanveRia
                         aKeyValues[i, 1] = cRead.Substring(nStartPos, nEndPos - nStartPos);
                         char[] delimiterEnd = { '"', ' ', ',', '{' };
                         aResult[i] = aKeyValues[i, 1].Trim(delimiterEnd);
-                        cResult += aKeyValues[i, 0] + "|" + aKeyValues[i, 1].Trim(delimiterEnd) + CRLF;
                     }
                 }
             }
@@ -1516,14 +1514,11 @@ namespace LanveRia
         private string FileDate(string cFile)
         //=======================================================================
         {
-            string cReturn = "";
-            DateTime dt = new DateTime();
             if (File.Exists(cFile) && !IsFileInUse(cFile))
             {
-                dt = System.IO.File.GetLastWriteTimeUtc(cFile);
-                return dt.ToString("yyyy-MM-dd HH:mm:ss");
+                return System.IO.File.GetLastWriteTimeUtc(cFile).ToString("yyyy-MM-dd HH:mm:ss");
             }
-            return cReturn;
+            return "";
         }
 
         //===========================================================================

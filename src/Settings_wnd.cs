@@ -319,13 +319,9 @@ namespace LanveRia
 
 		private string Read_Registry(string cKey)
 		{
-			string retWert;
-
 			// Registry key names are case-insensitive, so this reads the same key that
 			// Write_Registry opens with different casing.
-			retWert = (string)Registry.GetValue("HKEY_CURRENT_USER\\" + "Software\\ELTANIA\\LanveRiaC", cKey, null);
-
-			return retWert;
+			return (string)Registry.GetValue("HKEY_CURRENT_USER\\Software\\ELTANIA\\LanveRiaC", cKey, null);
 		}
 
 		private void Write_Registry(string cKey, string cWert) {
@@ -363,7 +359,7 @@ namespace LanveRia
 					DlPath= folderBrowserDialog.SelectedPath;
 					// This ensures a single trailing backslash: "C:\Data" and "C:\Data\" both
 					// become "C:\Data\".
-					DlPath = DlPath.TrimEnd(new char[] {Path.DirectorySeparatorChar}) + System.Convert.ToString('\\');
+					DlPath = DlPath.TrimEnd(Path.DirectorySeparatorChar) + "\\";
 					Sle9.Text = DlPath;
 					Write_Registry("DL_Path",Sle9.Text);
 			}
@@ -416,14 +412,14 @@ namespace LanveRia
 			string meldung = "Der Pfad (Ordner) > " + cPath + " < ";
 			// The message keeps the path as entered. After trimming, drive roots fail the length
 			// test: "C:\" becomes "C:" (length 2).
-			cPath = cPath.TrimEnd(new char[] { Path.DirectorySeparatorChar, '\\' });
+			cPath = cPath.TrimEnd(Path.DirectorySeparatorChar, '\\');
 
 			if ((string.IsNullOrWhiteSpace(cPath)) || (!(cPath.Length > 2))) {
 				Write_Registry("DL_Path", "");
 				MessageBox.Show(meldung + "ist ungültig!", "Meldung");
 			} else {
 					// The stored path always ends with a backslash.
-					cPath = cPath + System.Convert.ToString('\\');
+					cPath = cPath + "\\";
 					if (Directory.Exists(cPath)) {
 						Sle9.Text = cPath;
 						Write_Registry("DL_Path",cPath);
@@ -434,7 +430,7 @@ namespace LanveRia
 							if (dir.Exists) {
 								pfad = true;
 								meldung = meldung + "wurde ";
-								cPath = cPath.TrimEnd(new char[] {Path.DirectorySeparatorChar, '\\'}) + Convert.ToString('\\');
+								cPath = cPath.TrimEnd(Path.DirectorySeparatorChar, '\\') + "\\";
 								Sle9.Text = cPath;
 								Write_Registry("DL_Path",cPath);
 							} else {
