@@ -118,7 +118,7 @@ namespace LanveRia
 
         private void Sle1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 PshSearch.Focus();
@@ -157,7 +157,7 @@ namespace LanveRia
         {
             // Control keys pass so Backspace and Enter still work.
             if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar)) e.Handled = true;
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 PshGo.Focus();
