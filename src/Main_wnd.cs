@@ -1062,7 +1062,7 @@ namespace LanveRia
             string cFile = "";
             string cResult = "";
             string cKz = "";
-            string[] cHeaderArray = new string[0];
+            string[] aHeaderArray = new string[0];
             listView2.Items.Clear();
             int nStartPos = cText.IndexOf(cKey) + cKey.Length;
             int nEndPos = cText.IndexOf(cDelimiter, nStartPos);
@@ -1087,10 +1087,10 @@ namespace LanveRia
                                 cKz = "SS";
                                 cPrefix = item.Text + "_";
                                 cFile = cDL_Path + cPrefix + line + "_json.txt";
-                                cHeaderArray = GetHeaderArray(cFile);
+                                aHeaderArray = GetHeaderArray(cFile);
                                 var lvitem = new ListViewItem(new[]{line,FileDate(cFile),
-                                    cHeaderArray[6], cHeaderArray[4], cHeaderArray[5],
-                                    cHeaderArray[0],cHeaderArray[1],cHeaderArray[7],cKz,""});
+                                    aHeaderArray[6], aHeaderArray[4], aHeaderArray[5],
+                                    aHeaderArray[0],aHeaderArray[1],aHeaderArray[7],cKz,""});
                                 listView2.Items.Add(lvitem);
                                 if (listView2.Items.Count > 8)
                                     listView2.Items[listView2.Items.Count - 1].EnsureVisible();
@@ -1100,10 +1100,10 @@ namespace LanveRia
                                 cKz = "ST";
                                 cPrefix = item.Text + "_";
                                 cFile = cDL_Path + cPrefix + line + "_json.txt";
-                                cHeaderArray = GetHeaderArray(cFile);
+                                aHeaderArray = GetHeaderArray(cFile);
                                 var lvitem = new ListViewItem(new[]{line,FileDate(cFile),
-                                    cHeaderArray[6], cHeaderArray[4], cHeaderArray[5],
-                                    cHeaderArray[0],cHeaderArray[1],cHeaderArray[7],cKz,""});
+                                    aHeaderArray[6], aHeaderArray[4], aHeaderArray[5],
+                                    aHeaderArray[0],aHeaderArray[1],aHeaderArray[7],cKz,""});
                                 listView2.Items.Add(lvitem);
                                 Application.DoEvents();
                                 if (listView2.Items.Count > 8)
@@ -1782,13 +1782,13 @@ namespace LanveRia
                     MessageBox.Show("Fehler im Datum >" + cResult + CRLF + cFile, "cdate");
                     return "";
                 }
-                DateTime dtResultSecondToMax;
+                DateTime dtLastChange;
                 DateTime dtNativeDate;
                 dtNativeDate = Convert.ToDateTime(cResult).ToUniversalTime();
                 cResult = dtNativeDate.ToString("yyyy-MM-dd HH:mm:ss");
-                if (DateTime.TryParse(cResult, out dtResultSecondToMax) && DateTime.TryParse(cFDate, out dtNativeDate))
+                if (DateTime.TryParse(cResult, out dtLastChange) && DateTime.TryParse(cFDate, out dtNativeDate))
                 {
-                    if (dtResultSecondToMax > dtNativeDate)
+                    if (dtLastChange > dtNativeDate)
                     {
                         if (cSupplier.Length > 0)
                             cMethod += "|" + cSupplier;
